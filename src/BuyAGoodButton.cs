@@ -44,7 +44,7 @@ public class BuyAGoodButton : MonoBehaviour
             GameData.SavePlayer();
 
             GoodsController.UpdateGoodsMenuStateByUnlockData();
-            gameObject.SetActive(true);
+            gameObject.SetActive(false);
         }
         else {
             Debug.Log("金币不够");

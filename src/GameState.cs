@@ -95,13 +95,13 @@ public class GameState : MonoBehaviour
 
     void OnApplicationQuit()
     {
-        // Runs on quit. The body is empty, so the XML save only happens through
-        // GameData.SavePlayer.
+        // Runs on quit and writes the XML save through GameData.SavePlayer.
         SaveData();
     }
 
     public static void SaveData()
     {
+        GameData.SavePlayer();
     }
 
     public static void LoadData()

@@ -53,6 +53,8 @@ public class StairController : MonoBehaviour {
 			isReachThisLevel = true; // 设置已经达到过这个层的变量 
 
 			GameState.GameScore += 1; //设置分数
+			GameState.HowManyStairDone++;
+			GameState.RevivePosY = this.transform.position.y;
 
 			// The sound flag is cleared before the note is played, so the note plays on this
 			// landing.
@@ -70,6 +72,7 @@ public class StairController : MonoBehaviour {
 			collision.GetComponent<PlayerController>().IsCanJumpCtn02 = false; //设置可以跳动的变量
 
 			collision.GetComponent<PlayerController>().isInAirAndCantPlaySound = true;
+			StairsGoingDown();
 		}
 	}
 }

@@ -27,7 +27,7 @@ while ((line = Console.ReadLine()) != null)
             default: throw new FormatException("can't read: " + line);
         }
     }
-    catch (Exception e) when (e is FormatException || e is ArgumentException)
+    catch (Exception e)
     {
         Console.WriteLine(e.Message);
         Console.WriteLine(Usage);

@@ -54,40 +54,25 @@ public class StairsCreator : MonoBehaviour
 
     private GameObject[] GetPatternForThisLevel()
     {
-        GameObject[] pattern;
-        int maxGoldStar;
-        GameState.LastLevelName = GameState.nowLevelName;
-        if (GameState.HowManyStairDone < LevelA1StairsDone)
-        {
-            GameState.nowLevelName = "Lv00";
-            pattern = FloorPreGroupController_Ref.GetARandonStairsArrayForLv00();
-            maxGoldStar = GameState.A_PeriodMaxGoldStarCount;
-        }
-        else if (GameState.HowManyStairDone < LevelBStairsDone)
-        {
-            GameState.nowLevelName = "Lv00A1";
-            pattern = FloorPreGroupController_Ref.StairPatternLv00A1Controller();
-            maxGoldStar = GameState.A1_PeriodMaxGoldStarCount;
-        }
-        else if (GameState.HowManyStairDone < LevelCStairsDone)
-        {
-            GameState.nowLevelName = "Lv01";
-            pattern = FloorPreGroupController_Ref.GetARandonStairsArrayForLv01();
-            maxGoldStar = GameState.B_PeriodMaxGoldStarCount;
-        }
-        else if (GameState.HowManyStairDone < LevelDStairsDone)
-        {
-            GameState.nowLevelName = "Lv02";
-            pattern = FloorPreGroupController_Ref.GetARandonStairsArrayForLv02();
-            maxGoldStar = GameState.C_PeriodMaxGoldStarCount;
-        }
-        else
-        {
-            GameState.nowLevelName = "Lv03";
-            pattern = FloorPreGroupController_Ref.GetARandonStairsArrayForLv03();
-            maxGoldStar = GameState.D_PeriodMaxGoldStarCount;
-        }
+        int stairsDone = GameState.HowManyStairDone;
+        if (stairsDone < LevelA1StairsDone)
+            return EnterLevel("Lv00", GameState.A_PeriodMaxGoldStarCount, FloorPreGroupController_Ref.GetARandonStairsArrayForLv00());
+        if (stairsDone < LevelBStairsDone)
+            return EnterLevel("Lv00A1", GameState.A1_PeriodMaxGoldStarCount, FloorPreGroupController_Ref.StairPatternLv00A1Controller());
+        if (stairsDone < LevelCStairsDone)
+            return EnterLevel("Lv01", GameState.B_PeriodMaxGoldStarCount, FloorPreGroupController_Ref.GetARandonStairsArrayForLv01());
+        if (stairsDone < LevelDStairsDone)
+            return EnterLevel("Lv02", GameState.C_PeriodMaxGoldStarCount, FloorPreGroupController_Ref.GetARandonStairsArrayForLv02());
+        return EnterLevel("Lv03", GameState.D_PeriodMaxGoldStarCount, FloorPreGroupController_Ref.GetARandonStairsArrayForLv03());
+    }
 
+    /// <summary>
+    /// A new level starts its period's stars again and changes the background.
+    /// </summary>
+    private GameObject[] EnterLevel(string levelName, int maxGoldStar, GameObject[] pattern)
+    {
+        GameState.LastLevelName = GameState.nowLevelName;
+        GameState.nowLevelName = levelName;
         if (GameState.nowLevelName != GameState.LastLevelName)
         {
             GameState.HowManyGoldStarHasBeenCreatedInThisPeriod = 0;

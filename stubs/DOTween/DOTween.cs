@@ -11,7 +11,7 @@ namespace DG.Tweening
 {
     public delegate void TweenCallback();
 
-    public enum Ease { OutQuad, Linear, OutQuint, InOutElastic }
+    public enum Ease { OutQuad, OutQuint, InOutElastic }
 
     public class Tweener
     {
@@ -29,7 +29,6 @@ namespace DG.Tweening
         {
             switch (ease)
             {
-                case Ease.Linear: return t;
                 case Ease.OutQuint: return 1 - (float)Math.Pow(1 - t, 5);
                 case Ease.InOutElastic:
                     if (t <= 0 || t >= 1) return t;
@@ -43,7 +42,7 @@ namespace DG.Tweening
     }
 
     /// <summary>The hidden behaviour that advances every tween once a frame.</summary>
-    public class TweenRunner : MonoBehaviour
+    internal class TweenRunner : MonoBehaviour
     {
         static TweenRunner instance;
         readonly List<Tweener> tweens = new List<Tweener>();

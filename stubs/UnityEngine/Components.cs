@@ -42,8 +42,7 @@ namespace UnityEngine
         public void PlayOneShot(AudioClip oneShot) => Debug.Log(name + " plays " + oneShot?.name);
     }
 
-    [System.Flags]
-    public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezeRotation = 4, FreezeAll = 7 }
+    public enum RigidbodyConstraints2D { None = 0, FreezeAll = 7 }
 
     public class Rigidbody2D : Component
     {

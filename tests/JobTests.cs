@@ -84,7 +84,7 @@ public class JobTests : SceneTest
         Assert.Equal(top + GameState.TheDistanceBetweenTwoFloors, Stairs().Last().transform.position.y);
 
         var nextLevel = Get<StairPatternLv00A1Controller>("Stairs");
-        GameObject wallStair = nextLevel.pattern00ForLv00.First(t => t.name == "Stair With Wall");
+        GameObject wallStair = Template("Stair With Wall");
         foreach (FieldInfo field in typeof(StairPatternLv00A1Controller).GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
             field.SetValue(nextLevel, new[] { wallStair, wallStair, wallStair });
         GameState.HowManyStairDone = StairsCreator.LevelA1StairsDone;

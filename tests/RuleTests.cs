@@ -7,8 +7,6 @@ using Xunit;
 /// <summary>The rules, branches and error paths that the jobs rest on.</summary>
 public class RuleTests : SceneTest
 {
-    static GameObject Template(string name) => Get<StairsPatternLv00Controller>("Stairs").pattern00ForLv00.First(t => t.name == name);
-
     [Fact]
     public void SaveFileKeysThatAreMissing()
     {

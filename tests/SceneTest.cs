@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -43,6 +44,9 @@ public abstract class SceneTest : IDisposable
     protected static T Get<T>(string name, int n = 1) => Host.Find(name, n).GetComponent<T>();
 
     protected static bool Shown(string name) => Host.Find(name) != null;
+
+    /// <summary>A stair template, as the pattern controllers hold it.</summary>
+    protected static GameObject Template(string name) => Get<StairsPatternLv00Controller>("Stairs").pattern00ForLv00.First(t => t.name == name);
 
     protected int Count(string text) => log.ToString().Split(text).Length - 1;
 

@@ -98,9 +98,11 @@ public class WaitToContinueUIController : MonoBehaviour
         // keeps it ticking even if the game is paused via timeScale.
         timeCountTextUI.text = ((int)(FiveSecTime -= Time.unscaledDeltaTime)).ToString();
 
-        // When the count reaches 1, the revive offer is swapped for the star-reward button.
+        // When the count reaches 1, the revive offer is swapped for the star-reward button and the
+        // countdown stops.
         if (FiveSecTime <= 1)
         {
+            DoTheCount = false;
             ButtonMore50Button.SetActive(false);
             ButtonLess50Button.SetActive(true);
         }

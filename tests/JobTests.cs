@@ -152,6 +152,8 @@ public class JobTests : SceneTest
         Host.Run(5.1f);
         Assert.False(Shown("ButtonMore50"));
         Assert.True(Shown("ButtonLess50"));
+        Host.Run(2f);
+        Assert.Equal("0", Get<Text>("TimeCount").text);
 
         Get<WaitToContinueUIController>("WaitToContinueUI").onRevieveClick();
         Host.Step(1f / 60);

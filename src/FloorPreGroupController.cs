@@ -27,10 +27,7 @@ public class FloorPreGroupController : MonoBehaviour
       return StairsPatternLv00Controller_Ref.GetARandomPatternArray();
        
     }
-    /// <summary>
-    /// Despite its name, this is a method that returns a random Lv00A1 pattern array.
-    /// </summary>
-    public GameObject[] StairPatternLv00A1Controller()/*输出一个随机排列的主场阶梯*/
+    public GameObject[] GetARandonStairsArrayForLv00A1()/*输出一个随机排列的主场阶梯*/
     {
         return StairPatternLv00A1Controller_Ref.GetARandomPatternArray();
     }

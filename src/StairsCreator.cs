@@ -58,7 +58,7 @@ public class StairsCreator : MonoBehaviour
         if (stairsDone < LevelA1StairsDone)
             return EnterLevel("Lv00", GameState.A_PeriodMaxGoldStarCount, FloorPreGroupController_Ref.GetARandonStairsArrayForLv00());
         if (stairsDone < LevelBStairsDone)
-            return EnterLevel("Lv00A1", GameState.A1_PeriodMaxGoldStarCount, FloorPreGroupController_Ref.StairPatternLv00A1Controller());
+            return EnterLevel("Lv00A1", GameState.A1_PeriodMaxGoldStarCount, FloorPreGroupController_Ref.GetARandonStairsArrayForLv00A1());
         if (stairsDone < LevelCStairsDone)
             return EnterLevel("Lv01", GameState.B_PeriodMaxGoldStarCount, FloorPreGroupController_Ref.GetARandonStairsArrayForLv01());
         if (stairsDone < LevelDStairsDone)

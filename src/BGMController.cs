@@ -28,10 +28,10 @@ public class BGMController : MonoBehaviour
 
     public void PlayARandomBgm() {
         // The integer overload excludes the max, so any clip can be picked; BGM must not be empty.
-        int Rai = Random.Range(0, BGM.Length);
+        int BgmIndex = Random.Range(0, BGM.Length);
 
         littleSound = false;
-        gameObject.GetComponent<AudioSource>().clip = BGM[Rai];
+        gameObject.GetComponent<AudioSource>().clip = BGM[BgmIndex];
         gameObject.GetComponent<AudioSource>().volume = 0.25f;
         gameObject.GetComponent<AudioSource>().Play();
 

@@ -11,7 +11,7 @@ public class BackGroundController : MonoBehaviour
     public SinglePlayASoundController SinglePlayASoundController_Ref;
 
 
-    private int FirstBackgroundId;
+    private int NowBackgroundId;
     private int NewBackgroundId;
     public float FadeDuration = 0f;
     private int BcIndex;
@@ -19,12 +19,12 @@ public class BackGroundController : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        FirstBackgroundId = 0;
+        NowBackgroundId = 0;
         // Both lights and the ambient colour start on colour 0 to match background 0.
         lightGroup[0].GetComponent<Light>().color = LightColourGroup[0];
         lightGroup[1].GetComponent<Light>().color = LightColourGroup[0];
 
-        BackgroudGroup[FirstBackgroundId].GetComponent<BackGroundControllerForEveryone>().GoFadeIn(0.1f);
+        BackgroudGroup[NowBackgroundId].GetComponent<BackGroundControllerForEveryone>().GoFadeIn(0.1f);
         RenderSettings.ambientSkyColor = LightColourGroup[0];
 
     }
@@ -58,11 +58,11 @@ public class BackGroundController : MonoBehaviour
         // giving a crossfade.
         BackgroudGroup[NewBackgroundId].GetComponent<BackGroundControllerForEveryone>().GoFadeIn(FadeDuration);
 
-        BackgroudGroup[FirstBackgroundId].GetComponent<BackGroundControllerForEveryone>().GoFadeOut(FadeDuration);
+        BackgroudGroup[NowBackgroundId].GetComponent<BackGroundControllerForEveryone>().GoFadeOut(FadeDuration);
 
 
 
         // Kept so that the next call fades this one out.
-        FirstBackgroundId = NewBackgroundId;
+        NowBackgroundId = NewBackgroundId;
     }
 }

@@ -25,10 +25,10 @@ public class TrigerController : MonoBehaviour {
 		this.gameObject.GetComponent<BoxCollider2D>().enabled = true;
 		if(isSepStairs)
 		{
-			BoxCollider2D[] aaa = this.gameObject.GetComponents<BoxCollider2D>();
-			foreach(BoxCollider2D fff in aaa)
+			BoxCollider2D[] boxColliders = this.gameObject.GetComponents<BoxCollider2D>();
+			foreach(BoxCollider2D boxCollider in boxColliders)
 			{
-				fff.enabled = true;
+				boxCollider.enabled = true;
 			}
 		}
 	}

@@ -56,7 +56,7 @@ public class DestroyStairsBar : MonoBehaviour
                 if ((this.gameObject.name != "TheFirstPos") && (this.gameObject.name != "TheFirstPos Prefab For Revive(Clone)") && (collision.gameObject.GetComponent<StairController>().isIncludeAMovableWall == true))
                 {
                     GameObject tempMovableWall = collision.gameObject.GetComponent<StairController>().MoveAbleWall;
-                    TheFirsPosPrefabController_Ref.GetComponent<TheFirsPosPrefabController>().theDestroyGhostMovAbleWall = tempMovableWall;
+                    TheFirsPosPrefabController_Ref.theDestroyGhostMovAbleWall = tempMovableWall;
                     tempMovableWall.GetComponent<MoveAbleWallController>().OffMeshRenderAndCollider();//缓慢地隐藏化移动墙
                     tempMovableWall.gameObject.transform.position = TheFirsPosPrefabController_Ref.GhostMovableWallOldPos;   /*转移移动墙到旧位置，用于下次复活*/
                     tempMovableWall.GetComponent<MoveAbleWallController>().MoveToNextPosOrNotForRevive();//缓慢移动墙至固定点

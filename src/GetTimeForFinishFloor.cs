@@ -7,10 +7,6 @@ public class GetTimeForFinishFloor : MonoBehaviour
     float tmp_Time00;
     float tmp_Time01;
 
-    public GetTimeForFinishFloor()
-    {
-    }
-
     void Start()
     {
     

@@ -3,10 +3,6 @@ using UnityEngine;
 public class GoldPosController : MonoBehaviour
 {
     public GameObject goldStar;
-    public GoldPosController()
-    {
-
-    }
     void Start()
     {
         CreatAGoldStar();

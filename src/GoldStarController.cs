@@ -6,9 +6,6 @@ public class GoldStarController : MonoBehaviour
 
     public SinglePlayASoundController SinglePlayASoundController_Ref;
 	public GameObject plugTwo;
-	public GoldStarController()
-    {
-    }
     // Use this for initialization
     void Start()
     {

@@ -4,9 +4,6 @@ using DG.Tweening;
 public class GoldStarPlugTwoFade : MonoBehaviour
 {
     public GameObject camera;
-    public GoldStarPlugTwoFade()
-    {
-    }
     // Use this for initialization
     void Start()
     {

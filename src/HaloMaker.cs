@@ -4,9 +4,6 @@ public class HaloMaker : MonoBehaviour
 {
     public GameObject slowHalo, fastHalo, midHalo;
     public Transform GoalPos;
-    public HaloMaker()
-    {
-    }
     // Use this for initialization
     void Start()
     {

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class Keep60Fps : MonoBehaviour
 {
-    public Keep60Fps()
-    {
-    }
-
 	// Use this for initialization
 	void Start ()
     {

@@ -5,8 +5,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One short test a job, driven through scene 0 by frames, contacts and button handlers.</summary>
-public class JobTests : SceneTest
+/// <summary>One short test for each thing the game does, driven through scene 0 by frames, contacts and button handlers.</summary>
+public class GameplayTests : SceneTest
 {
     [Fact]
     public void SaveAndLoad()
